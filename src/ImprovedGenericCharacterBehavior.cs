@@ -176,7 +176,7 @@ public class ImprovedGenericCharacterBehavior : MonoBehaviour
                     continue;
             }
             Debug.Log("AnimationState: " + AnimationState + " not found in " + this.gameObject.name);
-            StopCoroutine(animatechar());
+            StopCoroutine(CR);
         }
     }
 
