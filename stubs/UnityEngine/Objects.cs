@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -28,6 +29,8 @@ namespace UnityEngine
             clone.transform.position = position;
             return clone;
         }
+        public static T[] FindObjectsOfType<T>() where T : Component =>
+            Host.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().ToArray();
         public static void Destroy(Object obj) => Host.Destroy(obj);
         public static void Destroy(Object obj, float t) => Host.DestroyLater(obj, t);
     }
