@@ -73,8 +73,11 @@ namespace UnityEngine
                 Frame();
         }
 
+        static bool inFrame;
+
         static void Frame()
         {
+            inFrame = true;
             if (pendingScene != null)
             {
                 Clear();
@@ -103,6 +106,7 @@ namespace UnityEngine
                     doomed.Remove(d);
                     Destroy(d.obj);
                 }
+            inFrame = false;
             Time.frameCount++;
             Input.EndFrame();
         }
@@ -205,7 +209,7 @@ namespace UnityEngine
         /// <summary>Runs to the next yield; a yielded IEnumerator runs nested and the outer one waits for it.</summary>
         static void Advance(Routine r)
         {
-            r.frame = Time.frameCount;
+            r.frame = inFrame ? Time.frameCount : Time.frameCount - 1; //Started between frames, it goes on in the next
             while (!r.stopped && r.stack.Count > 0)
             {
                 if (r.owner.destroyed || !r.owner.gameObject.activeInHierarchy)
