@@ -74,7 +74,7 @@ public class BuildTests
         Play.Airport();
         ImprovedGenericCharacterBehavior guard = Play.Find<ImprovedGenericCharacterBehavior>("Gilian");
         guard.Move(2, 0);
-        Transform footsteps = Play.Find<AudioSource>("FootSteps(Clone)").transform;
+        Transform footsteps = guard.GetComponentsInChildren<AudioSource>().Single().transform;
         Vector3 offset = footsteps.position - guard.transform.position;
         Assert.Equal("WalkRight", guard.AnimationState);
         Host.Step(19);
@@ -90,7 +90,7 @@ public class BuildTests
         Host.Step(30);
         Assert.Equal(25f, guard.transform.position.x, 3);
         Assert.Equal(0f, guard.transform.position.y, 3);
-        Assert.DoesNotContain(UnityEngine.Object.FindObjectsOfType<AudioSource>(), s => s.gameObject.name == "FootSteps(Clone)");
+        Assert.Empty(guard.GetComponentsInChildren<AudioSource>());
     }
 
     [Fact]
