@@ -37,8 +37,8 @@ public static class Airport
         TimeManager clock = new GameObject("Clock").AddComponent<TimeManager>();
         clock.CurrentTimeTMP = Text("CurrentTime", clock.gameObject);
         clock.FlightTimeTMP = Text("FlightTime", clock.gameObject);
-        Host.SetField(clock, "LoseTimeAS", Sound("LoseTime", 0.2f, false));
-        Host.SetField(clock, "GainTimeAS", Sound("GainTime", 0.2f, false));
+        Host.SetField(clock, "LoseTimeAS", Sound("LoseTime", 0.2f, false, false));
+        Host.SetField(clock, "GainTimeAS", Sound("GainTime", 0.2f, false, false));
         game.timeManager = clock;
         BuildDialogueBox(clock);
 
@@ -238,13 +238,14 @@ public static class Airport
 
     static AudioClip Clip(string name, float length) => new AudioClip { name = name, length = length };
 
-    static GameObject Sound(string name, float length, bool loop)
+    static GameObject Sound(string name, float length, bool loop, bool randomPitch = true)
     {
         GameObject sound = Host.Prefab(name);
         AudioSource source = sound.AddComponent<AudioSource>();
         source.clip = Clip(name, length);
         source.loop = loop;
-        sound.AddComponent<RandomizePitch>();
+        if (randomPitch)
+            sound.AddComponent<RandomizePitch>();
         return sound;
     }
 }
