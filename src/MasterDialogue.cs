@@ -80,7 +80,7 @@ public class MasterDialogue : MonoBehaviour
             new Dialogue(Strings.Shampoo_D6).Ends("Shampoo_Good"), shampooBad);
         dict["Shampoo"] = new Dialogue(Strings.Shampoo_D1).Ask(Strings.Shampoo_Q1,
             new[] { Strings.Shampoo_A1_1, Strings.Shampoo_A1_2, Strings.Shampoo_A1_3 },
-            new Dialogue(Join(new[] { Strings.Shampoo_D2 }, Strings.Shampoo_D2_2)).Ends("Shampoo_Bad"),
+            new Dialogue(new[] { Strings.Shampoo_D2, Strings.Shampoo_D2_2 }).Ends("Shampoo_Bad"),
             new Dialogue(Strings.Shampoo_D3).Ask(Strings.Shampoo_Q2, new[] { Strings.Shampoo_A2_1, Strings.Shampoo_A2_2 }, flakes, shampooBad),
             new Dialogue(Strings.Shampoo_D4).Ends("Shampoo_Bad"));
 

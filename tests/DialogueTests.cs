@@ -21,8 +21,8 @@ public class DialogueTests
 
         Play.TalkTo("BagCheck");
         Assert.Equal("Izzy", Play.Dialogue.NameText.text);
-        Assert.StartsWith("H", Strings.BagCheckD01[0]);
         Assert.InRange(Text.Length, 1, 3);
+        Assert.StartsWith(Text, Strings.BagCheckD01[0]);
         Assert.Equal("BagCheckNoise", Play.Dialogue.SpeakSource.clip.name);
         Assert.Equal("Speak", Play.Find<ImprovedGenericCharacterBehavior>("BagCheck").AnimationState);
         Assert.False(Play.IconShows("BagCheck"));

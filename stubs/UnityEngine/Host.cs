@@ -111,10 +111,9 @@ namespace UnityEngine
             Input.EndFrame();
         }
 
-        static List<Behaviour> Live() => objects.Where(o => o.activeInHierarchy)
-            .SelectMany(o => o.components).OfType<Behaviour>().Where(b => b.enabled).ToList();
+        static List<Behaviour> Live() => All<Behaviour>();
 
-        static List<T> All<T>() where T : Behaviour => Live().OfType<T>().ToList();
+        static List<T> All<T>() where T : Behaviour => Object.FindObjectsOfType<T>().Where(b => b.enabled).ToList();
 
         static void Physics()
         {
