@@ -25,10 +25,16 @@ public class TimeManager : MonoBehaviour
     [SerializeField] private GameObject LoseTimeAS;
     [SerializeField] private GameObject GainTimeAS; 
 
+    //Colors the texts go back to after a flash
+    Color CurrentTimeColor;
+    Color FlightTimeColor;
+
 
     void Start()
     {
         gameManager = GameObject.FindGameObjectWithTag("GameController").GetComponent<GameManager>();
+        CurrentTimeColor = CurrentTimeTMP.color;
+        FlightTimeColor = FlightTimeTMP.color;
         //Initialize Text
         AddMinutesToCurrentTime(0);
         AddMinutesToFlightTime(0);
@@ -132,7 +138,9 @@ public class TimeManager : MonoBehaviour
     {
         Animator anim = TMP.GetComponent<Animator>();
 
-        Color color = TMP.color;
+        // Another count may still be flashing this text, so the color to restore is the one it had at
+        // the start, and the text ends on the time as it is now rather than this count's end.
+        Color color = TMP == CurrentTimeTMP ? CurrentTimeColor : FlightTimeColor;
         TMP.color = changecolor;
         float pitch = 1;
 
@@ -172,6 +180,7 @@ public class TimeManager : MonoBehaviour
             }
         }
 
+        EndTime = TMP == CurrentTimeTMP ? TotalMinutes : MaxMinutes;
         TMP.text = ConvertToHours(EndTime) + ":" + ConvertToMinutes(EndTime);
 
         // Holds the flash color for half a second on the final value before restoring the original

@@ -7,6 +7,7 @@ public class TutorialKey : MonoBehaviour
     public string KeyToPress;
     public bool pressed;
     SpriteRenderer SR;
+    IEnumerator flicker;
     /// <summary>
     /// Index 0 is the idle key, 1 the flash and 2 the pressed state, so the array needs all three.
     /// </summary>
@@ -18,7 +19,8 @@ public class TutorialKey : MonoBehaviour
     void Start()
     {
         SR = GetComponent<SpriteRenderer>();
-        StartCoroutine(FlickerUntilPressed());
+        flicker = FlickerUntilPressed();
+        StartCoroutine(flicker);
     }
 
     void Update()
@@ -32,15 +34,15 @@ public class TutorialKey : MonoBehaviour
             if (PlayerInput.GetKey(KeyToPress))
             {
                 pressed = true;
-                StopCoroutine(FlickerUntilPressed());
+                StopCoroutine(flicker);
                 SR.sprite = KeyStates[2];
             }
         }
     }
 
     /// <summary>
-    /// After StartDelay, shows the flash for KeyOnTime and the idle key for KeyOffTime. Once
-    /// pressed, the loop exits after its current wait and shows the pressed sprite.
+    /// After StartDelay, shows the flash for KeyOnTime and the idle key for KeyOffTime, until Update
+    /// stops it when the key is pressed.
     /// </summary>
     IEnumerator FlickerUntilPressed()
     {

@@ -160,7 +160,7 @@ public class BuildTests
         Assert.Equal("1,0,1", Watch(sr, 64 * 4));
         foreach (string key in new[] { "w", "a", "s" })
             Program.Run(key);
-        Assert.Equal("2", sr.sprite.name);
+        Assert.Equal("2", Watch(sr, 64 * 3));
         Animator tutorial = Play.Find<TutorialManager>("Tutorial").GetComponent<Animator>();
         Assert.Empty(tutorial.Triggers);
         Program.Run("d");

@@ -65,6 +65,15 @@ public class GameTests
         Assert.Equal(Color.green, Clock.FlightTimeTMP.color);
         Host.Step(100);
         Assert.Equal(("6:02", 2), (Clock.FlightTimeTMP.text, Sounds("GainTime")));
+
+        foreach ((int first, int second, string shown) in new[] { (2, 1, "5:06"), (1, 3, "5:10") })
+        {
+            Clock.AddMinutesToCurrentTime(first);
+            Host.Step(20);
+            Clock.AddMinutesToCurrentTime(second);
+            Host.Step(200);
+            Assert.Equal((shown, Color.white), (Clock.CurrentTimeTMP.text, Clock.CurrentTimeTMP.color));
+        }
     }
 
     [Fact]
