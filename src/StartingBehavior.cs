@@ -118,8 +118,8 @@ public class StartingBehavior : MonoBehaviour
     {
         // A missing key reads as 0, so only a stored 1 switches the sign to the NeutralEnding
         // dialogue.
-        int isTrueEnding = PlayerPrefs.GetInt("NeutralEnding", 0);
-        if (isTrueEnding == 1)
+        int isNeutralEnding = PlayerPrefs.GetInt("NeutralEnding", 0);
+        if (isNeutralEnding == 1)
         {
             interactable.DialogueChoice = "NeutralEnding";
         }
