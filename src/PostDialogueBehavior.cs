@@ -142,7 +142,6 @@ public class PostDialogueBehavior : MonoBehaviour {
     /// </summary>
     IEnumerator TSA(bool Good = true) {
         if (TSAGuard != null) {
-            ImprovedGenericCharacterBehavior GCB = TSAGuard;
             PlayerBehavior.Enabled = false;
             Dialogue D = new Dialogue(Strings.TSA_Post_D8);
             if (Good) {
@@ -152,14 +151,14 @@ public class PostDialogueBehavior : MonoBehaviour {
             while (DialogueManager.instance.isDisplaying()) {
                 yield return null;
             }
-            yield return GCB.MoveObject(0, 1);
-            yield return GCB.MoveObject(3.5f, 0);
+            yield return TSAGuard.MoveObject(0, 1);
+            yield return TSAGuard.MoveObject(3.5f, 0);
             // Niceness is added only on the good path, after the guard has stepped aside.
             if (Good) {
                 ChangeDialogueChoice("TSA_GoodEnding");
                 GameManager.instance.AddNiceness();
             }
-            GCB.IdleLeft();
+            TSAGuard.IdleLeft();
         }
     }
     /// <summary>
