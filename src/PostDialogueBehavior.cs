@@ -178,10 +178,10 @@ public class PostDialogueBehavior : MonoBehaviour {
     }
 
     IEnumerator AirportCar() {
-        float Start = transform.position.x;
+        float StartX = transform.position.x;
         // Moves 0.01 per frame, so covering 10 units takes about 1000 frames and the speed depends
         // on frame rate.
-        while (transform.position.x > Start - 10f) {
+        while (transform.position.x > StartX - 10f) {
             transform.position += new Vector3(-0.01f, 0, 0);
             yield return null;
         }
