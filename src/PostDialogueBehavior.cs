@@ -170,8 +170,7 @@ public class PostDialogueBehavior : MonoBehaviour {
         PlayerBehavior.Enabled = false;
         yield return GCB.MoveObject(-1, 0);
         GCB.IdleDown();
-        Dialogue D = new Dialogue("Go right ahead");
-        DialogueManager.instance.ShowDialogue(D);
+        DialogueManager.instance.ShowDialogue(new Dialogue("Go right ahead"));
         PlayerBehavior.Enabled = true;
         yield return new WaitForSeconds(2);
         GCB.IdleDown();
