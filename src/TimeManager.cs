@@ -46,9 +46,7 @@ public class TimeManager : MonoBehaviour
     string ConvertToHours(int TotalMinutes)
     {
         int hour = TotalMinutes / 60;
-        string Hour = string.Empty + (hour % 12);
-
-        return Hour;
+        return string.Empty + (hour % 12);
     }
 
     /// <summary>
