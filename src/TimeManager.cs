@@ -118,13 +118,13 @@ public class TimeManager : MonoBehaviour
     {
         if(GainingTime)
         {
-            GameObject gainstate = Instantiate(GainTimeAS);
-            gainstate.GetComponent<AudioSource>().pitch = pitch;
+            GameObject gainSound = Instantiate(GainTimeAS);
+            gainSound.GetComponent<AudioSource>().pitch = pitch;
         }
         else
         {
-            GameObject lossstate = Instantiate(LoseTimeAS);
-            lossstate.GetComponent<AudioSource>().pitch = pitch;
+            GameObject lossSound = Instantiate(LoseTimeAS);
+            lossSound.GetComponent<AudioSource>().pitch = pitch;
         }
     }
 
