@@ -68,7 +68,7 @@ public class Interactable : MonoBehaviour //This is a legacy script
             return false;
         }
         Vector2 CharPos = (Vector2)PlayerInput.instance.transform.position - new Vector2(0,.7f); //The position of the player, for some reason nudged downward a little bit to make comparison easier
-        Vector2 ActionPos = (Vector2)transform.position; //The location of the entity. A lambda position if you will
+        Vector2 ActionPos = transform.position; //The location of the entity. A lambda position if you will
         // This subtracts the same 0.7 as the player offset, so for circle-collider entities the
         // two offsets cancel.
         if (gameObject.GetComponent<CircleCollider2D>() != null)
