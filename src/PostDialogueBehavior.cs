@@ -143,9 +143,8 @@ public class PostDialogueBehavior : MonoBehaviour {
     IEnumerator TSA(bool Good = true) {
         if (TSAGuard != null) {
             PlayerBehavior.Enabled = false;
-            Dialogue D = new Dialogue(Strings.TSA_Post_D8);
             if (Good) {
-                DialogueManager.instance.ShowDialogue(D);
+                DialogueManager.instance.ShowDialogue(new Dialogue(Strings.TSA_Post_D8));
             }
             PlayerBehavior.Enabled = true;
             while (DialogueManager.instance.isDisplaying()) {
